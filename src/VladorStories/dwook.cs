@@ -35,7 +35,7 @@ namespace VladorStories
         }
         public void die()
         {
-            this.Image = Properties.Resources.bwook_dead;
+            this.Image = Properties.Resources.dwook_dead;
             this.dead = true;
         }
         public Boolean isAlive()

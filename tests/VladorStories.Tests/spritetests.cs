@@ -26,7 +26,7 @@ namespace VladorStories.Tests
             d.move();
             Assert.Equal(at, d.Location);
             Assert.False(d.isAlive());
-            Assert.Equal(Properties.Resources.bwook_dead.GetPixel(0, 0), ((Bitmap)d.Image).GetPixel(0, 0));
+            Assert.Equal(Properties.Resources.dwook_dead.GetPixel(0, 0), ((Bitmap)d.Image).GetPixel(0, 0));
         }
 
         [Fact]
